@@ -1,0 +1,9 @@
+using System.Windows;
+
+namespace Wpf.Events
+{
+    public interface ISelectionChanged
+    {
+        event RoutedEventHandler SelectionChanged;
+    }
+}

@@ -76,7 +76,7 @@ namespace MediaCtrl.MediaControl
                     {
                         foreach (var item in e.OldValue as ObservableCollection<Aggregated<MediaFile>>)
                         {
-                            item.PropertyChanged -= root.PropertyChanged;
+                            item.PropertyChanged -= root.ItemPropertyChanged;
                         }
                     }
                 }
@@ -88,7 +88,7 @@ namespace MediaCtrl.MediaControl
                     {
                         foreach (var item in e.NewValue as ObservableCollection<Aggregated<MediaFile>>)
                         {
-                            item.PropertyChanged += root.PropertyChanged;
+                            item.PropertyChanged += root.ItemPropertyChanged;
                         }
                     }
                 }
@@ -99,7 +99,7 @@ namespace MediaCtrl.MediaControl
         /// Shared handler for every hooked item. The raised events carry no reference to the item,
         /// so hosts must read ItemsSource to find what changed. Other property names raise nothing.
         /// </summary>
-        private void PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        private void ItemPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             if (e.PropertyName == "IsSelected")
             {
